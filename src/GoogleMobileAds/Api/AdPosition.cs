@@ -1,0 +1,14 @@
+namespace GoogleMobileAds.Api {
+	/// <summary>
+	/// Values are fixed explicitly; new members must not reuse 0 to 6.
+	/// </summary>
+	public enum AdPosition {
+		Top = 0,
+		Bottom = 1,
+		TopLeft = 2,
+		TopRight = 3,
+		BottomLeft = 4,
+		BottomRight = 5,
+		Center = 6,
+	}
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace GoogleMobileAds.Common {
+	/// <summary>
+	/// Assets are looked up by string key; image assets come back as raw bytes.
+	/// </summary>
+	public interface ICustomNativeTemplateClient {
+		string GetTemplateId();
+		byte[] GetImageByteArray(string key);
+		List<string> GetAvailableAssetNames();
+		string GetText(string key);
+		void PerformClick(string assetName);
+		void RecordImpression();
+	}
+}
