@@ -100,7 +100,6 @@ public static class Scenes {
 		Box (enemyZone, 4, true);
 		var hitZone = Make<triggeredplayer> ("HitZone", 0, 1);
 		Box (hitZone, 1, true);
-		hitZone.leadingplayer = player;
 
 		var companion = Make<FollowLead> ("Companion", 2, -3);
 		companion.leadingplayer = companion.gameObject;
