@@ -51,6 +51,10 @@ public class eatingRayCaster : MonoBehaviour {
 
            
         }
+        else
+        {
+            eat_slidr.SetActive(false);
+        }
         
     }
 }

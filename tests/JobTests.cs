@@ -176,7 +176,9 @@ public class JobTests {
 		Assert.False (Shown ("EatSlider"));
 		KillTheAnimal ();
 		Assert.True (Shown ("EatSlider"));
-		Run ("press", "frames 58");
+		Run ("move 5 6");
+		Assert.False (Shown ("EatSlider"));
+		Run ("move 0 6", "press", "frames 58");
 		var animal = Find ("Animal");
 		Assert.True (animal.GetComponent<BoxCollider> ().enabled);
 		Run ("frames 2");
