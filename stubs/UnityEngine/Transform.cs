@@ -11,11 +11,5 @@ namespace UnityEngine {
 			if (distance > 0)
 				forward = (worldPosition - position) * (1 / distance);
 		}
-
-		/// <summary>Turns a direction by the facing's turn about the y axis.</summary>
-		public Vector3 TransformDirection (Vector3 direction)
-		{
-			return new Vector3 (forward.z, 0, -forward.x) * direction.x + new Vector3 (0, direction.y, 0) + forward * direction.z;
-		}
 	}
 }
