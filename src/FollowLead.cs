@@ -66,7 +66,7 @@ public class FollowLead : MonoBehaviour {
     /// Clears child_attack for one second and then sets it again, which limits how often the
     /// companion deals damage.
     /// </summary>
-    IEnumerator delayAginAtackimg()
+    IEnumerator delayAgainAttacking()
     {
         child_attack = false;
         yield return new WaitForSeconds(1f);
@@ -78,7 +78,7 @@ public class FollowLead : MonoBehaviour {
         // child_attack stays false until one second after the attack clip stops.
         if (leadingplayer.GetComponent<Animation>().IsPlaying(attack.name))
         {
-            StartCoroutine(delayAginAtackimg());
+            StartCoroutine(delayAgainAttacking());
         }
 
         if (EnemyTrig.isPlayer_trig == true)
