@@ -6,14 +6,14 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/DESIGN.md, through the scenes and commands of the example, and the
-/// branches that the jobs rest on. Statics and PlayerPrefs are shared, so the tests share this one
+/// One test for each thing the scripts do, through the scenes and commands of the example, and the
+/// branches that they rest on. Statics and PlayerPrefs are shared, so the tests share this one
 /// class and run one at a time.
 /// </summary>
-public class JobTests {
-	static readonly string prefs = Path.Combine (Path.GetTempPath (), "job-tests-playerprefs.txt");
+public class GameTests {
+	static readonly string prefs = Path.Combine (Path.GetTempPath (), "game-tests-playerprefs.txt");
 
-	public JobTests ()
+	public GameTests ()
 	{
 		PlayerPrefs.path = prefs;
 		PlayerPrefs.DeleteAll ();
